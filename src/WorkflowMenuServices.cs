@@ -58,6 +58,17 @@ namespace WorkflowMgd
       PopulateWorkflowMenuItems((ApplicationMenuItem)sender);
     }
 
+    private static void PopulateWorkflowMenuItems(ApplicationMenuItem menuItem)
+    {
+      menuItem.Items.Clear();
+      foreach (Workflow workflow in InteropServices.Workflows)
+      {
+        menuItem.Items.Add(new ApplicationMenuItem { Text = workflow.Name, CommandParameter = workflow });
+      }
+      menuItem.Items.Add(new ApplicationMenuItem { Id = "AcSuitesWorkflowManager",
+                                                   Text = "Workflow Manager" });
+    }
+
     #endregion "Private"
 
     #region "IDisposable implementation"
