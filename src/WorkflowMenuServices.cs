@@ -41,8 +41,7 @@ namespace WorkflowMgd
       }
 
       // Otherwise, execute the command
-      InteropServices.ExecuteWorkflow((Workflow)((RibbonCommandItem)
-                                                 menuItem).CommandParameter);
+      InteropServices.ExecuteWorkflow((Workflow)menuItem.CommandParameter);
       return true;
     }
 
